@@ -1,9 +1,11 @@
-using ListViewCALRALIXControl;
+using ListViewSPRAIControl;
 
 namespace DataConverter
 {
     public partial class Main : System.Windows.Forms.Form
     {
+        #region Windows フォーム デザイナーで生成されたコード
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -53,24 +55,24 @@ namespace DataConverter
             this.labelLoadingFile = new System.Windows.Forms.Label();
             this.baseTable = new System.Windows.Forms.TableLayoutPanel();
             this.panelMenu = new System.Windows.Forms.Panel();
-            this.menuEx_Edit = new ListViewCALRALIXControl.UnderlineLabel();
-            this.menuEx_Help = new ListViewCALRALIXControl.UnderlineLabel();
-            this.menuEx_Bulk = new ListViewCALRALIXControl.UnderlineLabel();
-            this.menuEx_SettingView = new ListViewCALRALIXControl.UnderlineLabel();
-            this.panelMenuExItem = new ListViewCALRALIXControl.ShadowPanel();
+            this.menuEx_Edit = new ListViewSPRAIControl.UnderlineLabel();
+            this.menuEx_Help = new ListViewSPRAIControl.UnderlineLabel();
+            this.menuEx_Bulk = new ListViewSPRAIControl.UnderlineLabel();
+            this.menuEx_SettingView = new ListViewSPRAIControl.UnderlineLabel();
+            this.panelMenuExItem = new ListViewSPRAIControl.ShadowPanel();
             this.panelMenuExItem_Settings = new System.Windows.Forms.Panel();
-            this.MenuEx_Item_SaveAs = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.MenuEx_Item_Save = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.MenuEx_Item_Open = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.MenuEx_Item_Import = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.verticalSeparator2 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.verticalSeparator1 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.MenuEx_Item_Settings = new ListViewCALRALIXControl.CustomImageCheckLabel();
+            this.MenuEx_Item_SaveAs = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.MenuEx_Item_Save = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.MenuEx_Item_Open = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.MenuEx_Item_Import = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.verticalSeparator2 = new ListViewSPRAIControl.VerticalSeparator();
+            this.verticalSeparator1 = new ListViewSPRAIControl.VerticalSeparator();
+            this.MenuEx_Item_Settings = new ListViewSPRAIControl.CustomImageCheckLabel();
             this.panelMenuExItem_Edit = new System.Windows.Forms.Panel();
-            this.MenuEx_Item_Filter = new ListViewCALRALIXControl.CustomImageCheckLabel();
+            this.MenuEx_Item_Filter = new ListViewSPRAIControl.CustomImageCheckLabel();
             this.MenuEx_Item_TextSearch = new System.Windows.Forms.TextBox();
-            this.verticalSeparator4 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.MenuEx_Item_CSVOutput = new ListViewCALRALIXControl.CustomImageCheckLabel();
+            this.verticalSeparator4 = new ListViewSPRAIControl.VerticalSeparator();
+            this.MenuEx_Item_CSVOutput = new ListViewSPRAIControl.CustomImageCheckLabel();
             this.contextCSVMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MenuEx_CSV_CALRALIX = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEx_CSV_Freee = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,21 +94,21 @@ namespace DataConverter
             this.MenuEx_CSV_Bizup = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEx_CSV_Yayoi = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEx_CSV_YayoiSmartConnect = new System.Windows.Forms.ToolStripMenuItem();
-            this.verticalSeparator6 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.MenuEx_Item_Reconciliation = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.verticalSeparator5 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.MenuEx_Item_Hankaku = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.verticalSeparator3 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.MenuEx_Item_Replace = new ListViewCALRALIXControl.CustomImageCheckLabel();
+            this.verticalSeparator6 = new ListViewSPRAIControl.VerticalSeparator();
+            this.MenuEx_Item_Reconciliation = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.verticalSeparator5 = new ListViewSPRAIControl.VerticalSeparator();
+            this.MenuEx_Item_Hankaku = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.verticalSeparator3 = new ListViewSPRAIControl.VerticalSeparator();
+            this.MenuEx_Item_Replace = new ListViewSPRAIControl.CustomImageCheckLabel();
             this.panelMenuExItem_Help = new System.Windows.Forms.Panel();
-            this.customImageCheckLabel1 = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.customImageCheckLabel20 = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.verticalSeparator7 = new ListViewCALRALIXControl.VerticalSeparator();
-            this.customImageCheckLabel16 = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.customImageCheckLabel18 = new ListViewCALRALIXControl.CustomImageCheckLabel();
+            this.customImageCheckLabel1 = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.customImageCheckLabel20 = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.verticalSeparator7 = new ListViewSPRAIControl.VerticalSeparator();
+            this.customImageCheckLabel16 = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.customImageCheckLabel18 = new ListViewSPRAIControl.CustomImageCheckLabel();
             this.panelMenuExItem_Bulk = new System.Windows.Forms.Panel();
-            this.MenuEx_Item_BulkFileNew = new ListViewCALRALIXControl.CustomImageCheckLabel();
-            this.MenuEx_Item_Bulk = new ListViewCALRALIXControl.CustomImageCheckLabel();
+            this.MenuEx_Item_BulkFileNew = new ListViewSPRAIControl.CustomImageCheckLabel();
+            this.MenuEx_Item_Bulk = new ListViewSPRAIControl.CustomImageCheckLabel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.ContentsPanel = new System.Windows.Forms.TableLayoutPanel();
             this.panelFind = new System.Windows.Forms.Panel();
@@ -117,7 +119,7 @@ namespace DataConverter
             this.buttonFindClose = new System.Windows.Forms.PictureBox();
             this.buttonFindUp = new System.Windows.Forms.PictureBox();
             this.buttonFindDown = new System.Windows.Forms.PictureBox();
-            this.listViewCALRALIX = new ListViewCALRALIXControl.ListViewCALRALIX();
+            this.listViewSPRAI = new ListViewSPRAIControl.ListViewSPRAI();
             this.ms_top = new System.Windows.Forms.MenuStrip();
             this.tsmb_File = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi_openaccounting = new System.Windows.Forms.ToolStripMenuItem();
@@ -1263,7 +1265,7 @@ namespace DataConverter
             this.MenuEx_Item_BulkFileNew.TabIndex = 3;
             this.MenuEx_Item_BulkFileNew.Text = "一括設定用CSV生成";
             this.MenuEx_Item_BulkFileNew.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.MenuEx_Item_BulkFileNew.Click += new System.EventHandler(this.ListViewCALRALIX_BatchCreate);
+            this.MenuEx_Item_BulkFileNew.Click += new System.EventHandler(this.ListViewSPRAI_BatchCreate);
             // 
             // MenuEx_Item_Bulk
             // 
@@ -1298,7 +1300,7 @@ namespace DataConverter
             this.ContentsPanel.ColumnCount = 1;
             this.ContentsPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.ContentsPanel.Controls.Add(this.panelFind, 0, 1);
-            this.ContentsPanel.Controls.Add(this.listViewCALRALIX, 0, 0);
+            this.ContentsPanel.Controls.Add(this.listViewSPRAI, 0, 0);
             this.ContentsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ContentsPanel.Location = new System.Drawing.Point(2, 97);
             this.ContentsPanel.Margin = new System.Windows.Forms.Padding(2);
@@ -1397,15 +1399,15 @@ namespace DataConverter
             this.buttonFindDown.TabStop = false;
             this.buttonFindDown.Click += new System.EventHandler(this.buttonFindDown_Click);
             // 
-            // listViewCALRALIX
+            // listViewSPRAI
             // 
-            this.listViewCALRALIX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listViewCALRALIX.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.listViewCALRALIX.Location = new System.Drawing.Point(3, 3);
-            this.listViewCALRALIX.Name = "listViewCALRALIX";
-            this.listViewCALRALIX.Size = new System.Drawing.Size(1149, 455);
-            this.listViewCALRALIX.TabIndex = 6;
-            this.listViewCALRALIX.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_KeyDown);
+            this.listViewSPRAI.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listViewSPRAI.ImeMode = System.Windows.Forms.ImeMode.Off;
+            this.listViewSPRAI.Location = new System.Drawing.Point(3, 3);
+            this.listViewSPRAI.Name = "listViewSPRAI";
+            this.listViewSPRAI.Size = new System.Drawing.Size(1149, 455);
+            this.listViewSPRAI.TabIndex = 6;
+            this.listViewSPRAI.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_KeyDown);
             // 
             // ms_top
             // 
@@ -1490,7 +1492,7 @@ namespace DataConverter
             this.tsmi_makeikkatu.ShortcutKeys = System.Windows.Forms.Keys.M | System.Windows.Forms.Keys.Control;
             this.tsmi_makeikkatu.Size = new System.Drawing.Size(257, 22);
             this.tsmi_makeikkatu.Text = "一括設定用CSV生成(&M)...";
-            this.tsmi_makeikkatu.Click += new System.EventHandler(this.ListViewCALRALIX_BatchCreate);
+            this.tsmi_makeikkatu.Click += new System.EventHandler(this.ListViewSPRAI_BatchCreate);
             // 
             // toolStripMenuItem8
             // 
@@ -1816,5 +1818,168 @@ namespace DataConverter
             this.ResumeLayout(false);
 
         }
+
+        #endregion
+
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.ToolStrip ts_top;
+        private System.Windows.Forms.ToolStripButton tssb_import;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton tab_open;
+        private System.Windows.Forms.ToolStripButton tsb_save;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton tssb_replace;
+        private System.Windows.Forms.ToolStripButton tssb_ikkatu;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripButton tssb_reconciliation;
+        private System.Windows.Forms.ToolStripSplitButton tssb_CSVoutput;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_CSV;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_freee;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_JOIN;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_TKC;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_Asaas;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_Epson;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_EpsonZO;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_EpsonAuto;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_sakuras;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_sorimati;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_PCA;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_Bizsoft;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_MF;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_MJS;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_YMG;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_OBC;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_ICS;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_JDL;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_BIZUP;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_yayoi;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_yayoismart;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripTextBox tssb_filtertext;
+        private System.Windows.Forms.ToolStripButton tssb_filter;
+        private System.Windows.Forms.ToolStripContainer toolStripContainer1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel tssl_info;
+        private System.Windows.Forms.ToolStripStatusLabel tssl_version;
+        private System.Windows.Forms.Panel panelLoading;
+        private System.Windows.Forms.Label labelLoadingFileCount;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelLoadingFile;
+        private System.Windows.Forms.TableLayoutPanel baseTable;
+        private System.Windows.Forms.Panel panelMenu;
+        private ListViewSPRAIControl.UnderlineLabel menuEx_Edit;
+        private ListViewSPRAIControl.UnderlineLabel menuEx_Help;
+        private ListViewSPRAIControl.UnderlineLabel menuEx_Bulk;
+        private ListViewSPRAIControl.UnderlineLabel menuEx_SettingView;
+        private ListViewSPRAIControl.ShadowPanel panelMenuExItem;
+        private System.Windows.Forms.Panel panelMenuExItem_Settings;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_SaveAs;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Save;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Open;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Import;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator2;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator1;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Settings;
+        private System.Windows.Forms.Panel panelMenuExItem_Edit;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Filter;
+        private System.Windows.Forms.TextBox MenuEx_Item_TextSearch;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator4;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_CSVOutput;
+        private System.Windows.Forms.ContextMenuStrip contextCSVMenu;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_CALRALIX;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Freee;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_JOIN;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_ASaaS;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Epson;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_EpsonZO;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_EpsonAuto;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Sakuras;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Sorimachi;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Pca;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Biz;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Mf;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_MJS;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_YMG;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_OBC;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Ics;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Jdl;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Bizup;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_Yayoi;
+        private System.Windows.Forms.ToolStripMenuItem MenuEx_CSV_YayoiSmartConnect;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator6;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Reconciliation;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator5;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Hankaku;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator3;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Replace;
+        private System.Windows.Forms.Panel panelMenuExItem_Help;
+        private ListViewSPRAIControl.CustomImageCheckLabel customImageCheckLabel1;
+        private ListViewSPRAIControl.CustomImageCheckLabel customImageCheckLabel20;
+        private ListViewSPRAIControl.VerticalSeparator verticalSeparator7;
+        private ListViewSPRAIControl.CustomImageCheckLabel customImageCheckLabel16;
+        private ListViewSPRAIControl.CustomImageCheckLabel customImageCheckLabel18;
+        private System.Windows.Forms.Panel panelMenuExItem_Bulk;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_BulkFileNew;
+        private ListViewSPRAIControl.CustomImageCheckLabel MenuEx_Item_Bulk;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.TableLayoutPanel ContentsPanel;
+        private System.Windows.Forms.Panel panelFind;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelFindInfo;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.TextBox textFind;
+        private System.Windows.Forms.PictureBox buttonFindClose;
+        private System.Windows.Forms.PictureBox buttonFindUp;
+        private System.Windows.Forms.PictureBox buttonFindDown;
+        private ListViewSPRAIControl.ListViewSPRAI listViewSPRAI;
+        private System.Windows.Forms.MenuStrip ms_top;
+        private System.Windows.Forms.ToolStripMenuItem tsmb_File;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_openaccounting;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem11;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_open;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_save;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_savename;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem10;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_makeikkatu;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_config;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_reconciliation;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_output;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_exit;
+        private System.Windows.Forms.ToolStripMenuItem tsmb_Edit;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_replace;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem9;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_ikkatu;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_hannkaku;
+        private System.Windows.Forms.ToolStripMenuItem tsmb_Help;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_update;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem12;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_help;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_license;
+        private System.Windows.Forms.ToolStripMenuItem tsmi_version;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem cSV出力するToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cSV出力しないToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 登録番号ありToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 登録番号なしToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem 一括設定CSV生成ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem コピーToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 貼り付けToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem エクスプローラーで場所を表示ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem 行追加ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 行削除ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem 背景色ToolStripMenuItem;
+        private System.Windows.Forms.Panel panelUpdate;
+        private System.Windows.Forms.Label labelUpdate;
     }
 }
