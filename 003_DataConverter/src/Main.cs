@@ -188,8 +188,18 @@ namespace DataConverter
         #endregion
 
         #region [フォームイベント]
+        /// <summary>
+        /// Set by the first Main_Load. Mono raises Load again when ShowInTaskbar recreates the
+        /// window handle, and the start-up steps must run only once.
+        /// </summary>
+        private bool IsLoaded = false;
         private void Main_Load(object sender, EventArgs e)
         {
+            if (IsLoaded)
+            {
+                return;
+            }
+            IsLoaded = true;
             // DoubleBuffered is a non-public property of Panel, so it is set through reflection on
             // the four side-menu panels to cut flicker when they redraw.
             System.Reflection.PropertyInfo p = typeof(Panel).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
