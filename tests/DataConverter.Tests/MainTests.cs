@@ -120,6 +120,26 @@ namespace DataConverter.Tests
             Assert.Equal(11, full.Count);
         }
 
+        [Fact]
+        public void Filter_hides_rows_that_Save_and_Open_keep()
+        {
+            AddRow(true, "2024/04/01", "1,000", "A社");
+            AddRow(false, "2024/04/02", "2,000", "B社");
+            Grid.Items[1].SubItems[2].BackColor = System.Drawing.Color.Red;
+            ((TextBox)typeof(Main).GetField("MenuEx_Item_TextSearch", Private).GetValue(main)).Text = "A社";
+            Call("tssb_filter_Click", this, EventArgs.Empty);
+            Assert.Equal(new[] { "A社" }, Grid.Items.Select(r => r.SubItems[2].Text));
+
+            string path = Path.Combine(tempDir, "journal.atac");
+            Assert.True((bool)Call("Save", path));
+            Assert.True((bool)Call("Open", path));
+
+            Assert.Equal(new[] { "A社", "B社" }, Grid.Items.Select(r => r.SubItems[2].Text));
+            Assert.Equal("1,000", Grid.Items[0].SubItems[1].Text);
+            Assert.False(Grid.Items[1].IsOutputCSV);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), Grid.Items[1].SubItems[2].BackColor.ToArgb());
+        }
+
         [Theory]
         [InlineData("1,234", "1234")]
         [InlineData("-1,234.5", "-1234.5")]
