@@ -22,7 +22,6 @@ namespace DataConverter
         public string FindString
         {
             get { return this.textFindString.Text; }
-            set { this.textFindString.Text = value; }
         }
 
         /// <summary>
@@ -31,7 +30,6 @@ namespace DataConverter
         public string ReplaceString
         {
             get { return this.textReplaceString.Text; }
-            set { this.textReplaceString.Text = value; }
         }
 
         /// <summary>
