@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Windows.Forms;
 
@@ -224,7 +225,7 @@ namespace ElveTec
 
             if(Nodes!=null)
             {
-                foreach (XmlNode item in Nodes)
+                foreach (XmlNode item in Nodes.Cast<XmlNode>().ToList())
                 {
                     Config.RemoveChild(item);
                 }

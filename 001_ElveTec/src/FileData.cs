@@ -98,6 +98,7 @@ namespace ElveTec
 
         private bool LoadExcel(object[,] obj)
         {
+            UnLoad();
             // Excel arrays are 1-based, so GetUpperBound gives the count directly; 10 rows by 4
             // columns yields RowLen 10 and ColumnLen 4.
             int RowLen = obj.GetUpperBound(0);

@@ -27,6 +27,7 @@ namespace ElveTec
                 // area.
                 Rectangle r = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
                 ControlPaint.DrawBorder(g, r, _borderColor, _borderStyle);
+                g.Dispose();
             }
         }
 

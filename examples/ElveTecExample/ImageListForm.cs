@@ -55,8 +55,7 @@ namespace ElveTecExample
             }
             Root.Expand();
 
-            // SetImageListはリストをそのまま持つので複製を渡す
-            this.imageView.SetImageList(new List<string>(ImageFiles));
+            this.imageView.SetImageList(ImageFiles);
         }
 
         private void treeFiles_AfterSelect(object sender, TreeViewEventArgs e)

@@ -35,6 +35,8 @@ namespace ElveTec.Control
         private string _FileFullPath = string.Empty;
         private System.Drawing.Image _ImageCache = null;
         public List<RectPoint> rectPoint = new List<RectPoint>();
+        // 表示中の図像に囲み線が描かれているか
+        bool isMarked = false;
 
         /// <summary>
         /// 设置会显示的图像
@@ -62,7 +64,7 @@ namespace ElveTec.Control
             {
                 if (Ctrl_Picture.Image == null)
                     return;
-                ScaleImage(value - IMAGE_SCALE_DEF);
+                ScaleImage(value - imageScale);
             }
         }
 
@@ -104,6 +106,8 @@ namespace ElveTec.Control
             {
                 if (Ctrl_Picture.Image == null)
                     return;
+                // 現在の回転を戻してから指定の角度に回転
+                Ctrl_Picture.Image.RotateFlip((RotateFlipType)((4 - imageRotate) % 4));
                 switch (value)
                 {
                     case 1:
@@ -137,13 +141,13 @@ namespace ElveTec.Control
         }
         List<string> imageFileList = new List<string>();
         /// <summary>
-        /// The given list becomes the control's own list (it is not copied) and the first entry is
-        /// shown. The list must hold at least one item, or indexing throws.
+        /// The control keeps its own copy of the given list and shows the first entry. The list must
+        /// hold at least one item, or indexing throws.
         /// </summary>
         public void SetImageList(List<string> ImageFiles)
         {
             imageFileList.Clear();
-            imageFileList = ImageFiles;
+            imageFileList = new List<string>(ImageFiles);
             imageIndex = 0;
             SetImage(imageFileList[imageIndex], true);
         }
@@ -222,8 +226,6 @@ namespace ElveTec.Control
             this.ResumeLayout();
         }
 
-        static bool dummy() { return false; }
-        static bool isLock = false;
         List<string> processList = new List<string>();
         object syncObject = new object();
         /// <summary>
@@ -243,36 +245,34 @@ namespace ElveTec.Control
                     {
                         try
                         {
-                            // The static isLock flag guards processList across every instance. A
-                            // caller spins with a 1 ms sleep while the flag is set, and the
-                            // finally block clears the flag on every exit from the try, including
-                            // the continue and break paths.
-                            if (ImageView.isLock)
+                            // syncObject guards processList. A caller spins with a 1 ms sleep
+                            // while another thread holds it, and the finally block releases it
+                            // only when this thread took it.
+                            if (!System.Threading.Monitor.TryEnter(syncObject))
                             {
                                 System.Threading.Thread.Sleep(1);
                                 continue;
                             }
-                            ImageView.isLock = true;
                             processList.Add(id);
                             break;
                         }
                         catch { continue; }
                         finally
                         {
-                            ImageView.isLock = false;
+                            if (System.Threading.Monitor.IsEntered(syncObject))
+                                System.Threading.Monitor.Exit(syncObject);
                         }
                     }
                     while (true)
                     {
                         try
                         {
-                            if (ImageView.isLock)
+                            if (!System.Threading.Monitor.TryEnter(syncObject))
                             {
                                 System.Threading.Thread.Sleep(1);
                                 continue;
                             }
-                            ImageView.isLock = true;
-                            // The flag is taken even when this id is not first. The finally block
+                            // The lock is taken even when this id is not first. The finally block
                             // releases it before the next pass, so the list cannot change between
                             // the IndexOf check and the break.
                             if (processList.IndexOf(id) == 0)
@@ -284,7 +284,8 @@ namespace ElveTec.Control
                         catch { continue; }
                         finally
                         {
-                            ImageView.isLock = false;
+                            if (System.Threading.Monitor.IsEntered(syncObject))
+                                System.Threading.Monitor.Exit(syncObject);
                         }
                     }
 
@@ -292,6 +293,10 @@ namespace ElveTec.Control
                     {
                         if (ImageLoad)
                         {
+                            // 読み込めない場合に前の図像が残らないように
+                            if (_ImageCache != null)
+                                _ImageCache.Dispose();
+                            _ImageCache = null;
                             using (System.IO.FileStream fsField = new System.IO.FileStream(
                                                     FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                             {
@@ -333,16 +338,14 @@ namespace ElveTec.Control
                                 _ImageCache = bitmap;
                             }
                         }
-                        // When areas are marked, the outlines are drawn on a full-size copy made
-                        // with GetThumbnailImage, so _ImageCache stays free of red lines and can
-                        // be redrawn with other areas later.
-                        if (_ImageCache != null && rectPoint.Count != 0)
+                        // The picture shown is always a full-size copy with the outlines of the
+                        // marked areas drawn on it, so _ImageCache stays free of red lines and
+                        // turns and can be redrawn with other areas later.
+                        if (_ImageCache != null)
                         {
-                            // GetThumbnailImage requires an abort callback; dummy always returns
-                            // false.
-                            bmp = _ImageCache.GetThumbnailImage(_ImageCache.Width, _ImageCache.Height, dummy, System.IntPtr.Zero);
+                            bmp = new Bitmap(_ImageCache);
                             Graphics gp = Graphics.FromImage(bmp);
-                            System.Drawing.Pen pen = new System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, 255, 0, 0)), 3F);
+                            System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, 255, 0, 0), 3F);
 
                             foreach (var i in rectPoint)
                             {
@@ -351,6 +354,8 @@ namespace ElveTec.Control
                                 // area rather than crossing itself.
                                 gp.DrawPolygon(pen, i.Positions());
                             }
+                            pen.Dispose();
+                            gp.Dispose();
                         }
                     }
                     catch { }
@@ -358,32 +363,36 @@ namespace ElveTec.Control
                     {
                         try
                         {
-                            if (ImageView.isLock)
+                            if (!System.Threading.Monitor.TryEnter(syncObject))
                             {
                                 System.Threading.Thread.Sleep(1);
                                 continue;
                             }
-                            ImageView.isLock = true;
                             processList.Remove(id);
                             break;
                         }
                         catch { continue; }
                         finally
                         {
-                            ImageView.isLock = false;
+                            if (System.Threading.Monitor.IsEntered(syncObject))
+                                System.Threading.Monitor.Exit(syncObject);
                         }
                     }
                 });
 
-                // When the same file is shown again with no marked areas, nothing new was built,
-                // so the picture, scale and rotation stay as they are.
-                if (!ImageLoad && rectPoint.Count == 0)
+                // When the same file is shown again with no marked areas, and none were drawn on the
+                // picture shown, the picture, scale and rotation stay as they are.
+                if (!ImageLoad && rectPoint.Count == 0 && !isMarked)
                     return;
                 // 画像を設定
                 if (_FileFullPath == FilePath)
                 {
+                    Image oldImage = Ctrl_Picture.Image;
                     Ctrl_Picture.Image = bmp == null ? _ImageCache : bmp;
-                    Ctrl_toolbarScale.Visible = true;
+                    if (oldImage != null && oldImage != Ctrl_Picture.Image)
+                        oldImage.Dispose();
+                    isMarked = rectPoint.Count != 0;
+                    Ctrl_toolbarScale.Visible = Ctrl_Picture.Image != null;
                     if (ImageLoad)
                         FitImage(false);
                 }
@@ -395,9 +404,8 @@ namespace ElveTec.Control
                     // ImageScale 140 gives +40.
                     if (ImageLoad)
                         ScaleImage(ImageScale - IMAGE_SCALE_DEF);
-                    // Rotation is applied to the image already shown. Each call turns it further
-                    // by the given quarter turns from its present state, while imageRotate simply
-                    // records the value passed in.
+                    // Rotation is applied to the copy just shown, which is not yet turned, so the
+                    // given quarter turns are counted from the upright picture.
                     switch (ImageRotate)
                     {
                         case 1:
