@@ -384,7 +384,7 @@ namespace OCRJsonLib
         {
             for (int i = 0; i < Record.Count; i++)
             {
-                if (Record[i]["uid"] == ParentUID)
+                if (Record[i].ContainsKey("uid") && Record[i]["uid"] == ParentUID)
                 {
                     // The new record goes directly after the first record whose uid matches, ahead
                     // of any existing children that follow it; if none matches, it is appended.

@@ -11,7 +11,7 @@ namespace OCRJsonLib
         /// <summary>
         /// 読み取り結果の数
         /// </summary>
-        public int Count { get { return Data.Count; } }
+        public int Count { get { return Record.Count; } }
         /// <summary>
         /// 読み取り結果のリスト
         /// </summary>

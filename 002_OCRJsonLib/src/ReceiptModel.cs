@@ -412,6 +412,11 @@ namespace OCRJsonLib
                     _8_percent_amount = amount8.ToString();
                     _10_percent_amount = amount10.ToString();
                 }
+                // 読み取られていない税区分は行にしない
+                if (amount8 == 0 && tax8 == 0)
+                    _8_percent_amount = string.Empty;
+                if (amount10 == 0 && tax10 == 0)
+                    _10_percent_amount = string.Empty;
                 amount = string.Empty;
             }
             else

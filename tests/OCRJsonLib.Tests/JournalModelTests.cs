@@ -59,6 +59,11 @@ namespace OCRJsonLib.Tests
             Assert.Equal(new[] { "p", "q" }, new[] { m.getValue(0, "uid"), m.getValue(1, "uid") });
             m.RemoveSingleData("p");
             Assert.Equal(1, m.Count);
+
+            // uidのない行があっても追加できる
+            m.Record.Add(new Dictionary<string, string> { { "date", string.Empty } });
+            m.AddRecord("x", Rec("y", "x"));
+            Assert.Equal("y", m.getValue(2, "uid"));
         }
 
         private static Dictionary<string, string> Rec(string uid, string parent)

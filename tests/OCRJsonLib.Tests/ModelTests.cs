@@ -59,6 +59,7 @@ namespace OCRJsonLib.Tests
 
             Assert.Equal("passbook", m.TypeValue);
             Assert.Equal(2, m.Record.Count);
+            Assert.Equal(2, m.Count);
             Assert.Equal("10,20", m.Record[0]["position"]);
             Assert.Equal("300", m.Record[1]["amount"]);
             Assert.Equal("◎", m.Record[1]["account_credit"]);

@@ -40,6 +40,7 @@ namespace OCRJsonLib.Tests
         // 複数の税区分は合計と照合して分ける
         [InlineData("'amount':'2080'", "'_8_percent_tax':'80','_10_percent_amount':'1000'", "8%|=1080;10% |=1000")]
         [InlineData("'amount':'2000'", "'tax_free_amount':'500','_8_percent_amount':'1000','_10_percent_amount':'500'", "非課税|=500;8%|=1000;10% |=500")]
+        [InlineData("'amount':'1500'", "'tax_free_amount':'500','_10_percent_amount':'1000'", "非課税|=500;10% |=1000")]
         [InlineData("'amount':'2,080'", "'_8_percent_tax':'80','_10_percent_amount':'1000'", "8%|=80;10% |=1000")]
         [InlineData("'amount':'1000'", "'cashless_reward':'20'", "|=1000;|不課税=20")]
         [InlineData("", "", "|=")]
