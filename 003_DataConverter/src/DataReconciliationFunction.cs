@@ -38,13 +38,13 @@ namespace DataConverter
                 string parent = journal.getValue(i, "parent");
                 string pdate = journal.getValue(i, "date");
                 string pamount = journal.getValue(i, "amount");
-                string identity = System.IO.Path.GetFileName(FilePath);
+                string identity = FilePath;
                 // Records naming the same parent share one item. A record without a parent forms
                 // its own group under its uid.
                 string seekNumber = string.IsNullOrEmpty(parent) ? uid : parent;
-                // The key uses only the file name, so files with the same name in different
-                // folders share groups. It holds hash codes rather than the texts themselves.
-                string checkKey = string.Format("{0}/{1}", identity.GetHashCode(), seekNumber.GetHashCode());
+                // The key holds the full path and the parent or uid themselves, so files with the
+                // same name in different folders keep their own groups.
+                string checkKey = string.Format("{0}/{1}", identity, seekNumber);
                 if (!this.checkList.ContainsKey(checkKey))
                 {
                     this.checkList.Add(checkKey, new DataReconciliationItem(FilePath, seekNumber));

@@ -310,14 +310,16 @@ namespace DataConverter
             // settings view.
             EnableControl = false;
 
-            // If template initialization or ExecCheck fails, the form is closed.
+            // If template initialization or ExecCheck fails, the form is closed and loading stops.
             if (!TemplateInitialize())
             {
                 Close();
+                return;
             }
             if (!ExecCheck())
             {
                 Close();
+                return;
             }
 
             ShowInTaskbar = true;
@@ -499,12 +501,11 @@ namespace DataConverter
                 try
                 {
                     SPRAICSV.ConvertPluginInterface convertInterface = null;
-                    // Each non-interface type is instantiated in turn until one implements
-                    // ConvertPluginInterface, and the first match wins. Any exception while
-                    // loading or constructing skips that DLL.
+                    // The first concrete type that implements ConvertPluginInterface is
+                    // instantiated. Any exception while loading or constructing it skips that DLL.
                     foreach (Type type in Assembly.LoadFrom(DllPath).GetTypes())
                     {
-                        if (type.IsInterface)
+                        if (type.IsInterface || type.IsAbstract || !typeof(SPRAICSV.ConvertPluginInterface).IsAssignableFrom(type))
                         {
                             continue;
                         }

@@ -302,7 +302,9 @@ namespace DataConverter.Tests
             Directory.CreateDirectory(pluginDir);
             File.WriteAllText(Path.Combine(pluginDir, "broken.dll"), "not an assembly");
             Compile(Path.Combine(tempDir, "Host.exe"), "static class Host { static void Main() { } }");
+            // 生成できない型が先にあってもプラグインは読み込まれる
             Compile(Path.Combine(pluginDir, "TestPlugin.dll"),
+                "public abstract class Base { } public class Helper { public Helper(int x) { } }" +
                 "public class TestPlugin : SPRAICSV.ConvertPluginInterface {" +
                 " public string ConverterName { get { return \"テスト出力\"; } }" +
                 " public void Convert(System.Xml.XmlDocument doc) {" +
@@ -334,7 +336,11 @@ namespace DataConverter.Tests
                 main.LoadPlugin();
 
                 var menu = (ContextMenuStrip)typeof(Main).GetField("contextCSVMenu", Private).GetValue(main);
-                menu.Items[0].PerformClick();
+                // プラグインが読み込まれなかった場合は出力ダイアログを開かないように
+                if (menu.Items[0].Tag is SPRAICSV.ConvertPluginInterface)
+                {
+                    menu.Items[0].PerformClick();
+                }
                 AppDomain.CurrentDomain.SetData("result", string.Join("|", menu.Items[0].Text,
                     menu.Items[1] is ToolStripSeparator, AppDomain.CurrentDomain.GetData("records")));
             }
