@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using ElveTec.Control;
 using Xunit;
 
+// Monoのフォームとフォント処理はスレッドセーフではないので、テストを並行に走らせない
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ElveTec.Tests
 {
     public class ImageViewTests
