@@ -87,7 +87,7 @@ namespace ElveTec
             // so the window never comes back hidden.
             switch (state)
             {
-                case 2:
+                case (int)FormWindowState.Maximized:
                     Form.WindowState = FormWindowState.Maximized;
                     break;
                 default:
@@ -107,7 +107,7 @@ namespace ElveTec
             {
                 // FirstChild of the document node is the <conf> root, because the file is only
                 // ever created by LoadXml or Save of this class, with no declaration in front.
-                XmlNode Config = ConfData.SelectSingleNode("/").FirstChild as XmlNode;
+                XmlNode Config = ConfData.SelectSingleNode("/").FirstChild;
 
                 MainWindow = ConfData.CreateElement(FormID);
                 Config.AppendChild(MainWindow);
@@ -206,7 +206,7 @@ namespace ElveTec
             }
             else
             {
-                XmlNode Config = ConfData.SelectSingleNode("/").FirstChild as XmlNode;
+                XmlNode Config = ConfData.SelectSingleNode("/").FirstChild;
                 XmlElement TagNode = ConfData.CreateElement(Tag);
                 TagNode.InnerText = Value;
                 Config.AppendChild(TagNode);
@@ -219,7 +219,7 @@ namespace ElveTec
         /// </summary>
         public void SetValues(string Tag, List<string> Values)
         {
-            XmlNode Config = ConfData.SelectSingleNode("/").FirstChild as XmlNode;
+            XmlNode Config = ConfData.SelectSingleNode("/").FirstChild;
 
             XmlNodeList Nodes = ConfData.SelectNodes($"//{Tag}");
 

@@ -32,8 +32,8 @@ namespace ElveTec
         {
             UnLoad();
 
-            CsvController Z = new CsvController();
-            if(!Z.LoadCSV(FilePath,ref _Data))
+            CsvController csv = new CsvController();
+            if(!csv.LoadCSV(FilePath,ref _Data))
             {
                 UnLoad();
                 return false;

@@ -53,10 +53,8 @@ namespace ElveTec
 
         private void DataLoad()
         {
-            XmlNodeList nodeList = null;
-
             // // matches every <r> at any depth.
-            nodeList = doc.SelectNodes("//r");
+            XmlNodeList nodeList = doc.SelectNodes("//r");
             foreach (XmlNode node in nodeList)
             {
                 DataItem item = new DataItem();

@@ -49,7 +49,7 @@ namespace ElveTec.Control
             }
         }
 
-        int imageScale = 100;
+        int imageScale = IMAGE_SCALE_DEF;
         /// <summary>
         /// 当前图像的缩放
         /// </summary>
@@ -189,7 +189,7 @@ namespace ElveTec.Control
         /// 设定要显示的图片文件
         /// </summary>
         /// <param name="FilePath">显示的图片文件</param>
-        public void SetImage(string FilePath, bool IsMulti = false, int ImageScale = 100, int ImageRotate = 0)
+        public void SetImage(string FilePath, bool IsMulti = false, int ImageScale = IMAGE_SCALE_DEF, int ImageRotate = 0)
         {
             // The file is reloaded from disk only when the path changes. With the same path, the
             // cached bitmap is reused and only the outlines, scale and rotation are applied again.
@@ -655,8 +655,7 @@ namespace ElveTec.Control
             ImageData.Read(JPEGCode, 0, JPEGCode.Length);
             if (JPEGCode.SequenceEqual(JPEGEndCode))
             {
-                var val = 0;
-                return val;
+                return 0;
             }
 
             byte[] TotalFilesizeNum = new byte[10];
@@ -664,8 +663,7 @@ namespace ElveTec.Control
             ImageData.Read(TotalFilesizeNum, 0, TotalFilesizeNum.Length);
             try
             {
-                var val = Int64.Parse(Encoding.UTF8.GetString(TotalFilesizeNum));
-                return val;
+                return Int64.Parse(Encoding.UTF8.GetString(TotalFilesizeNum));
             }
             catch { return 0; }
         }
