@@ -135,7 +135,7 @@ namespace OCRJsonLib
 
                 // The search covers the whole document at any depth, so every record element
                 // becomes one dictionary, in document order.
-                XmlNodeList rec = Doc.SelectNodes($"//{"record"}");
+                XmlNodeList rec = Doc.SelectNodes("//record");
                 foreach (XmlNode r in rec)
                 {
                     Record.Add(GetRecordData(r));

@@ -44,16 +44,16 @@ namespace OCRJsonLib
                 if (v.Key != "options")
                 {
                     //OCR値
-                    var ocr = string.Empty;
-                    var ocr1 = string.Empty;
+                    var deposit = string.Empty;
+                    var withdrawal = string.Empty;
                     var summary = string.Empty;
                     var balance = string.Empty;
                     var date = string.Empty;
                     var position = string.Empty;
                     //エラー無視
-                    try { ocr = v.Value.deposits["string"]; } catch { }
+                    try { deposit = v.Value.deposits["string"]; } catch { }
                     //エラー無視
-                    try { ocr1 = v.Value.withdrawals["string"]; } catch { }
+                    try { withdrawal = v.Value.withdrawals["string"]; } catch { }
                     //エラー無視
                     try { summary = v.Value.description["string"]; } catch { }
                     //エラー無視
@@ -71,9 +71,9 @@ namespace OCRJsonLib
                     // Deposits and withdrawals are classified by content, not by column alone:
                     // digits-only text is an amount, and anything else is treated as counterparty
                     // text.
-                    if (string.IsNullOrEmpty(ocr))
+                    if (string.IsNullOrEmpty(deposit))
                     {
-                        if (string.IsNullOrEmpty(ocr1))
+                        if (string.IsNullOrEmpty(withdrawal))
                         {
                             //貸借無し
                             dic.Add("amount", "");
@@ -84,10 +84,10 @@ namespace OCRJsonLib
                         else
                         {
                             //数値判定
-                            if (this.IsNumeric(ocr1))
+                            if (this.IsNumeric(withdrawal))
                             {
                                 //貸方
-                                dic.Add("amount", ocr1);
+                                dic.Add("amount", withdrawal);
                                 dic.Add("company", "");
                                 dic.Add("account_debit", "");
                                 // A numeric withdrawal with no deposit is marked as credit ("◎" in
@@ -98,7 +98,7 @@ namespace OCRJsonLib
                             {
                                 //文字
                                 dic.Add("amount", "");
-                                dic.Add("company", string.Format("{0}", ocr1));
+                                dic.Add("company", string.Format("{0}", withdrawal));
                                 dic.Add("account_debit", "");
                                 dic.Add("account_credit", "");
                             }
@@ -107,32 +107,32 @@ namespace OCRJsonLib
                     else
                     {
                         //数値判定
-                        if (this.IsNumeric(ocr))
+                        if (this.IsNumeric(deposit))
                         {
                             //借方
-                            if (string.IsNullOrEmpty(ocr1))
+                            if (string.IsNullOrEmpty(withdrawal))
                             {
-                                dic.Add("amount", ocr);
+                                dic.Add("amount", deposit);
                                 dic.Add("company", "");
                                 // A numeric deposit with no withdrawal is marked as debit ("◎" in
                                 // account_debit).
                                 dic.Add("account_debit", "◎");
                                 dic.Add("account_credit", "");
                             }
-                            else if (this.IsNumeric(ocr1))
+                            else if (this.IsNumeric(withdrawal))
                             {
                                 dic.Add("amount", "");
                                 // When both the deposit and withdrawal columns read as numbers,
                                 // the side cannot be decided, so no amount is set and the
                                 // counterparty is flagged for checking.
-                                dic.Add("company", string.Format("【要確認】", new object[0]));
+                                dic.Add("company", "【要確認】");
                                 dic.Add("account_debit", "");
                                 dic.Add("account_credit", "");
                             }
                             else
                             {
-                                dic.Add("amount", ocr);
-                                dic.Add("company", string.Format("{0}", ocr1));
+                                dic.Add("amount", deposit);
+                                dic.Add("company", string.Format("{0}", withdrawal));
                                 dic.Add("account_debit", "◎");
                                 dic.Add("account_credit", "");
                             }
@@ -140,19 +140,19 @@ namespace OCRJsonLib
                         else
                         {
                             //文字
-                            if (string.IsNullOrEmpty(ocr1))
+                            if (string.IsNullOrEmpty(withdrawal))
                             {
                                 dic.Add("amount", "");
-                                dic.Add("company", string.Format("{0}", ocr));
+                                dic.Add("company", string.Format("{0}", deposit));
                                 dic.Add("account_debit", "");
                                 dic.Add("account_credit", "");
                             }
-                            else if (this.IsNumeric(ocr1))
+                            else if (this.IsNumeric(withdrawal))
                             {
                                 // Text in the deposit column together with a numeric withdrawal is
                                 // read as counterparty plus a credit amount.
-                                dic.Add("amount", ocr1);
-                                dic.Add("company", string.Format("{0}", ocr));
+                                dic.Add("amount", withdrawal);
+                                dic.Add("company", string.Format("{0}", deposit));
                                 dic.Add("account_debit", "");
                                 dic.Add("account_credit", "◎");
                             }
@@ -161,7 +161,7 @@ namespace OCRJsonLib
                                 dic.Add("amount", "");
                                 // Both columns are text, so both are kept as the counterparty,
                                 // joined with a space.
-                                dic.Add("company", string.Format("{0} {1}", ocr, ocr1));
+                                dic.Add("company", string.Format("{0} {1}", deposit, withdrawal));
                                 dic.Add("account_debit", "");
                                 dic.Add("account_credit", "");
                             }
@@ -225,7 +225,7 @@ namespace OCRJsonLib
                     double radian;
 
                     //角度をラジアンに変換
-                    radian = 3.141592653589793 * Angle.Angle / 180;
+                    radian = Math.PI * Angle.Angle / 180;
                     rtX = x * Math.Cos(radian) - y * Math.Sin(radian);
                     rtY = x * Math.Sin(radian) + y * Math.Cos(radian);
 
