@@ -204,8 +204,7 @@ namespace DCControl
                     // import list, e.g. index 0 with DataRow 2 reads ImportData[2].
                     int ConvDataIndex = Index + DataRow;
 
-                    int x = HeaderData.Count;
-                    for (int i = 0; i < x; i++)
+                    for (int i = 0; i < HeaderData.Count; i++)
                     {
                         // Each "{name}" token maps to the cell at the same column position; a row
                         // with fewer cells than headers yields empty strings for the missing
@@ -468,8 +467,7 @@ namespace DCControl
 
                 HeaderTableSelectedIndex = Index;
                 int ConvDataIndex = Index + DataRow;
-                int x = HeaderData.Count;
-                for (int i = 0; i < x; i++)
+                for (int i = 0; i < HeaderData.Count; i++)
                 {
                     HeaderTable[HeaderData[i]] = ImportData[ConvDataIndex].Length > i ? ImportData[ConvDataIndex][i] : "";
                 }
@@ -691,18 +689,18 @@ namespace DCControl
                 {
                     // Both operands have their {name} tokens replaced by the row's cell values;
                     // text that is not a token stays as written.
-                    string FlgOne = GetValue(HeaderTable, Rule, DataIf.IfValue1);
-                    string FlgTwo = GetValue(HeaderTable, Rule, DataIf.IfValue2);
+                    string ValueOne = GetValue(HeaderTable, Rule, DataIf.IfValue1);
+                    string ValueTwo = GetValue(HeaderTable, Rule, DataIf.IfValue2);
                     long LongOne = 0;
                     long LongTwo = 0;
                     // For the ordered comparisons, backslashes and thousands separators are
                     // stripped before parsing as a long, and anything non-numeric counts as 0;
                     // e.g. "\1,200" becomes 1200 and an empty cell becomes 0.
-                    if (!long.TryParse(FlgOne.Replace("\\", "").Replace(",", ""), out LongOne))
+                    if (!long.TryParse(ValueOne.Replace("\\", "").Replace(",", ""), out LongOne))
                     {
                         LongOne = 0;
                     }
-                    if (!long.TryParse(FlgTwo.Replace("\\", "").Replace(",", ""), out LongTwo))
+                    if (!long.TryParse(ValueTwo.Replace("\\", "").Replace(",", ""), out LongTwo))
                     {
                         LongTwo = 0;
                     }
@@ -712,7 +710,7 @@ namespace DCControl
                         // anchored at both ends, so the whole first operand must match it; e.g. v2
                         // "現金|預金" accepts a cell 現金. Cell values inserted into v2 become part of
                         // the pattern.
-                        if (Regex.IsMatch(FlgOne, "^" + FlgTwo + "$"))
+                        if (Regex.IsMatch(ValueOne, "^" + ValueTwo + "$"))
                         {
                             continue;
                         }
@@ -725,7 +723,7 @@ namespace DCControl
                     {
                         // NOT negates the same anchored match, so the row passes when the first
                         // operand does not fully match the pattern.
-                        if (!Regex.IsMatch(FlgOne, "^" + FlgTwo + "$"))
+                        if (!Regex.IsMatch(ValueOne, "^" + ValueTwo + "$"))
                         {
                             continue;
                         }
@@ -908,7 +906,7 @@ namespace DCControl
             att = DataNode.Attributes["f"];
             if (att != null)
             {
-                // An f attribute supplies a custom date pattern for TryDatePurse; when it is
+                // An f attribute supplies a custom date pattern for TryDateParse; when it is
                 // absent, dates go through DateTime.TryParse.
                 DateTimeFormat = att.InnerText;
             }
@@ -1143,10 +1141,9 @@ namespace DCControl
                         List<String[]> ImportData = new List<string[]>();
                         (new ImportFile()).LoadCSV(TableCsvPath, ref ImportData);
 
-                        int d = ImportData.Count;
                         // Row 0 of the rows read by ImportFile.LoadCSV is skipped as the CSV's
                         // header row; as in the inline form, the first occurrence of a key wins.
-                        for (int i = 1; i < d; i++)
+                        for (int i = 1; i < ImportData.Count; i++)
                         {
                             if (!Table.ContainsKey(ImportData[i][Column1]))
                             {
@@ -1195,15 +1192,15 @@ namespace DCControl
                     {
                         if (FlgIf)
                         {
-                            string FlgOne = GetValue(HeaderTable, Rule, DataIf.IfValue1);
-                            string FlgTwo = GetValue(HeaderTable, Rule, DataIf.IfValue2);
+                            string ValueOne = GetValue(HeaderTable, Rule, DataIf.IfValue1);
+                            string ValueTwo = GetValue(HeaderTable, Rule, DataIf.IfValue2);
                             long LongOne = 0;
                             long LongTwo = 0;
-                            if (!long.TryParse(FlgOne.Replace("\\", "").Replace(",", ""), out LongOne))
+                            if (!long.TryParse(ValueOne.Replace("\\", "").Replace(",", ""), out LongOne))
                             {
                                 LongOne = 0;
                             }
-                            if (!long.TryParse(FlgTwo.Replace("\\", "").Replace(",", ""), out LongTwo))
+                            if (!long.TryParse(ValueTwo.Replace("\\", "").Replace(",", ""), out LongTwo))
                             {
                                 LongTwo = 0;
                             }
@@ -1213,7 +1210,7 @@ namespace DCControl
                                 // The assignment keeps the outcome for the chain; only a terminal
                                 // condition returns, with its t expression substituted and
                                 // normalized like any other result.
-                                if ((FlgIf = Regex.IsMatch(FlgOne, "^" + FlgTwo + "$"))
+                                if ((FlgIf = Regex.IsMatch(ValueOne, "^" + ValueTwo + "$"))
                                     && !DataIf.IsAnd)
                                 {
                                     return GetConvertValue(HeaderTable, Rule, DataIf.TrueValue);
@@ -1221,7 +1218,7 @@ namespace DCControl
                             }
                             else if (DataIf.IfConditions == Conditions.NOT)
                             {
-                                if ((FlgIf = !Regex.IsMatch(FlgOne, "^" + FlgTwo + "$"))
+                                if ((FlgIf = !Regex.IsMatch(ValueOne, "^" + ValueTwo + "$"))
                                     && !DataIf.IsAnd)
                                 {
                                     return GetConvertValue(HeaderTable, Rule, DataIf.TrueValue);
@@ -1302,7 +1299,7 @@ namespace DCControl
                 case DataType.DATETIME:
                     DateTime result;
                     // Without an f pattern the text is parsed by DateTime.TryParse under the
-                    // current culture; with one, TryDatePurse is used. Either success is formatted
+                    // current culture; with one, TryDateParse is used. Either success is formatted
                     // as yyyy-MM-dd.
                     if (string.IsNullOrEmpty(DateTimeFormat))
                     {
@@ -1313,7 +1310,7 @@ namespace DCControl
                     }
                     else
                     {
-                        if (TryDatePurse(ConvertSource, DateTimeFormat, out result))
+                        if (TryDateParse(ConvertSource, DateTimeFormat, out result))
                         {
                             return result.ToString("yyyy-MM-dd");
                         }
@@ -1346,7 +1343,7 @@ namespace DCControl
 
         }
 
-        private bool TryDatePurse(string Value, string Pattern, out DateTime Result)
+        private bool TryDateParse(string Value, string Pattern, out DateTime Result)
         {
             Result = default(DateTime);
 
