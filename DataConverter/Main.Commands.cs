@@ -261,10 +261,10 @@ namespace DataConverter
             // initialFolder, which the Open command uses.
             importFolder = Path.GetDirectoryName(openFileDialog1.FileName);
 
-            // NoContaintCheck becomes true once at least one file loads through a template.
+            // IsAnyFileLoaded becomes true once at least one file loads through a template.
             // IsInpFileReady becomes false as soon as any file fails. NoReadyInpFileName collects
             // the names of failed files for the closing message.
-            var NoContaintCheck = false;
+            var IsAnyFileLoaded = false;
             var IsInpFileReady = true;
             var NoReadyInpFileName = "";
 
@@ -397,7 +397,7 @@ namespace DataConverter
                             // Logged and marked as loaded only after the whole file's rows are
                             // added. A file whose rows are all invalid still counts as loaded.
                             CenterLog("取込", data.TemplateName);
-                            NoContaintCheck = true;
+                            IsAnyFileLoaded = true;
                         }
                     }
                 }
@@ -422,7 +422,7 @@ namespace DataConverter
             // The grid is kept only if every file succeeded and at least one was loaded. Example:
             // three files where one fails clears everything, including rows from the two good
             // files.
-            if (IsInpFileReady && NoContaintCheck)
+            if (IsInpFileReady && IsAnyFileLoaded)
             {
                 // OpenFilePath is cleared so that a later save goes through SaveAs instead of
                 // overwriting a previously opened file.
@@ -605,7 +605,7 @@ namespace DataConverter
             string[] jpgFiles = Directory.GetFiles(form.SpaicImagePath, "*.jpg", SearchOption.TopDirectoryOnly);
             // Holds rows already matched to a slip entry, so a row can be matched by at most one
             // entry across all images.
-            List<ListViewSPRAIControl.LVSItems> uncheckedCSV = new List<ListViewSPRAIControl.LVSItems>();
+            List<ListViewSPRAIControl.LVSItems> matchedRows = new List<ListViewSPRAIControl.LVSItems>();
 
             foreach (string f in jpgFiles)
             {
@@ -621,16 +621,16 @@ namespace DataConverter
                     {
                         foreach (ListViewSPRAIControl.LVSItems row in listViewSPRAI.Items)
                         {
-                            if (!uncheckedCSV.Contains(row))
+                            if (!matchedRows.Contains(row))
                             {
-                                DateTime cruDate = new DateTime();
-                                int cruAmount = 0;
+                                DateTime curDate = new DateTime();
+                                int curAmount = 0;
                                 // Rows whose date text does not parse as a DateTime are never
                                 // matched, even in amount-only mode.
-                                if (DateTime.TryParse(row.SubItems[0].Text, out cruDate))
+                                if (DateTime.TryParse(row.SubItems[0].Text, out curDate))
                                 {
                                     //金額
-                                    if (int.TryParse(row.SubItems[1].Num.ToString(), out cruAmount))
+                                    if (int.TryParse(row.SubItems[1].Num.ToString(), out curAmount))
                                     {
                                         bool judge = false;
                                         // IsDateAndAmount requires both date and amount to be
@@ -639,26 +639,26 @@ namespace DataConverter
                                         // unmatched 5000 row, whatever its date.
                                         if (form.IsDateAndAmount)
                                         {
-                                            if (cruDate == list.Value.Date && cruAmount == list.Value.Amount)
+                                            if (curDate == list.Value.Date && curAmount == list.Value.Amount)
                                             {
                                                 judge = true;
                                             }
                                         }
                                         else
                                         {
-                                            if (cruAmount == list.Value.Amount)
+                                            if (curAmount == list.Value.Amount)
                                             {
                                                 judge = true;
                                             }
                                         }
                                         if (judge)
                                         {
-                                            uncheckedCSV.Add(row);
+                                            matchedRows.Add(row);
                                             // Matched rows can be excluded from output. They then
                                             // get the grid's off colour unless a custom highlight
                                             // is requested, in which case the block below colours
                                             // them instead.
-                                            if (form.IsCSVPutputOff)
+                                            if (form.IsCSVOutputOff)
                                             {
                                                 row.IsOutputCSV = false;
                                                 if (!form.IsBackGroundColor)

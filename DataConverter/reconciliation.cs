@@ -47,7 +47,7 @@ namespace DataConverter
         /// <summary>
         /// 消込した行をCSV出力の対象外にします。
         /// </summary>
-        public bool IsCSVPutputOff
+        public bool IsCSVOutputOff
         {
             get { return this.checkCSVOutputOff.Checked; }
         }
