@@ -73,17 +73,17 @@ namespace DataConverter
                             // The amount goes through MoneyToString, so a displayed "1,234" is
                             // written as 1234. Text that is not shaped like a number is written
                             // unchanged.
-                            col05_Money = CSVValue(MoneyToString(lvs.SubItems[1].Text.ToString()));
-                            col06_Company = CSVValue(lvs.SubItems[2].Text.ToString());
-                            col07_Summary = CSVValue(lvs.SubItems[3].Text.ToString());
-                            col08_Debit = CSVValue(lvs.SubItems[4].Text.ToString());
-                            col09_SubDebit = CSVValue(lvs.SubItems[5].Text.ToString());
-                            col10_PartDebit = CSVValue(lvs.SubItems[6].Text.ToString());
-                            col11_CtaxDebit = CSVValue(lvs.SubItems[7].Text.ToString());
-                            col12_Credit = CSVValue(lvs.SubItems[8].Text.ToString());
-                            col13_SubCredit = CSVValue(lvs.SubItems[9].Text.ToString());
-                            col14_PartCredit = CSVValue(lvs.SubItems[10].Text.ToString());
-                            col15_CtaxCredit = CSVValue(lvs.SubItems[11].Text.ToString());
+                            col05_Money = CSVValue(MoneyToString(lvs.SubItems[1].Text));
+                            col06_Company = CSVValue(lvs.SubItems[2].Text);
+                            col07_Summary = CSVValue(lvs.SubItems[3].Text);
+                            col08_Debit = CSVValue(lvs.SubItems[4].Text);
+                            col09_SubDebit = CSVValue(lvs.SubItems[5].Text);
+                            col10_PartDebit = CSVValue(lvs.SubItems[6].Text);
+                            col11_CtaxDebit = CSVValue(lvs.SubItems[7].Text);
+                            col12_Credit = CSVValue(lvs.SubItems[8].Text);
+                            col13_SubCredit = CSVValue(lvs.SubItems[9].Text);
+                            col14_PartCredit = CSVValue(lvs.SubItems[10].Text);
+                            col15_CtaxCredit = CSVValue(lvs.SubItems[11].Text);
                             // Every field has passed through CSVValue, so a value containing a
                             // comma is quoted and cannot shift the columns after it.
                             sw.WriteLine(col01_Date + "," + col02_Year + "," + col03_Month + "," + col04_Day + ","
@@ -659,24 +659,23 @@ namespace DataConverter
                 // exactly "1".
                 dState.Add("IsOutput", item["csvoutput"] != "0");
                 dState.Add("IsResistNum", item["resistnum"] == "1");
-                string BackColor = string.Empty;
                 
             // Each cell takes its stored text and background, with "-1" passed when the bg_ value
             // is empty. The amount goes through StringToMoney so it shows separators, which
             // MoneyToString strips again on export.
             listViewSPRAI.ItemsAdd(dState
-                    , new CellData(item["hiduke"], string.IsNullOrEmpty(item["bg_hiduke"]) ? "-1" : BackColor = item["bg_hiduke"])
-                    , new CellData(StringToMoney(item["kinngaku"]), string.IsNullOrEmpty(item["bg_kinngaku"]) ? "-1" : BackColor = item["bg_kinngaku"])
-                    , new CellData(item["kaisyamei"], string.IsNullOrEmpty(item["bg_kaisyamei"]) ? "-1" : BackColor = item["bg_kaisyamei"])
-                    , new CellData(item["tekiyou"], string.IsNullOrEmpty(item["bg_tekiyou"]) ? "-1" : BackColor = item["bg_tekiyou"])
-                    , new CellData(item["karikatakamoku"], string.IsNullOrEmpty(item["bg_karikatakamoku"]) ? "-1" : BackColor = item["bg_karikatakamoku"])
-                    , new CellData(item["karikatahojo"], string.IsNullOrEmpty(item["bg_karikatahojo"]) ? "-1" : BackColor = item["bg_karikatahojo"])
-                    , new CellData(item["karikatabumon"], string.IsNullOrEmpty(item["bg_karikatabumon"]) ? "-1" : BackColor = item["bg_karikatabumon"])
-                    , new CellData(item["karikatazeikubun"], string.IsNullOrEmpty(item["bg_karikatazeikubun"]) ? "-1" : BackColor = item["bg_karikatazeikubun"])
-                    , new CellData(item["kasikatakamoku"], string.IsNullOrEmpty(item["bg_kasikatakamoku"]) ? "-1" : BackColor = item["bg_kasikatakamoku"])
-                    , new CellData(item["kasikatahojo"], string.IsNullOrEmpty(item["bg_kasikatahojo"]) ? "-1" : BackColor = item["bg_kasikatahojo"])
-                    , new CellData(item["kasikatabumon"], string.IsNullOrEmpty(item["bg_kasikatabumon"]) ? "-1" : BackColor = item["bg_kasikatabumon"])
-                    , new CellData(item["kasikatazeikubun"], string.IsNullOrEmpty(item["bg_kasikatazeikubun"]) ? "-1" : BackColor = item["bg_kasikatazeikubun"])
+                    , new CellData(item["hiduke"], string.IsNullOrEmpty(item["bg_hiduke"]) ? "-1" : item["bg_hiduke"])
+                    , new CellData(StringToMoney(item["kinngaku"]), string.IsNullOrEmpty(item["bg_kinngaku"]) ? "-1" : item["bg_kinngaku"])
+                    , new CellData(item["kaisyamei"], string.IsNullOrEmpty(item["bg_kaisyamei"]) ? "-1" : item["bg_kaisyamei"])
+                    , new CellData(item["tekiyou"], string.IsNullOrEmpty(item["bg_tekiyou"]) ? "-1" : item["bg_tekiyou"])
+                    , new CellData(item["karikatakamoku"], string.IsNullOrEmpty(item["bg_karikatakamoku"]) ? "-1" : item["bg_karikatakamoku"])
+                    , new CellData(item["karikatahojo"], string.IsNullOrEmpty(item["bg_karikatahojo"]) ? "-1" : item["bg_karikatahojo"])
+                    , new CellData(item["karikatabumon"], string.IsNullOrEmpty(item["bg_karikatabumon"]) ? "-1" : item["bg_karikatabumon"])
+                    , new CellData(item["karikatazeikubun"], string.IsNullOrEmpty(item["bg_karikatazeikubun"]) ? "-1" : item["bg_karikatazeikubun"])
+                    , new CellData(item["kasikatakamoku"], string.IsNullOrEmpty(item["bg_kasikatakamoku"]) ? "-1" : item["bg_kasikatakamoku"])
+                    , new CellData(item["kasikatahojo"], string.IsNullOrEmpty(item["bg_kasikatahojo"]) ? "-1" : item["bg_kasikatahojo"])
+                    , new CellData(item["kasikatabumon"], string.IsNullOrEmpty(item["bg_kasikatabumon"]) ? "-1" : item["bg_kasikatabumon"])
+                    , new CellData(item["kasikatazeikubun"], string.IsNullOrEmpty(item["bg_kasikatazeikubun"]) ? "-1" : item["bg_kasikatazeikubun"])
                 );
             }
             // Called once after all rows have been added, not once per row.

@@ -238,9 +238,9 @@ namespace DataConverter
         /// </summary>
         public string ColorValue(Color ColorCode)
         {
-            string realAlpha = ColorCode.ToArgb().ToString();
+            string argbText = ColorCode.ToArgb().ToString();
 
-            return realAlpha == "-1" ? "" : realAlpha;
+            return argbText == "-1" ? "" : argbText;
         }
 
         /// <summary>
