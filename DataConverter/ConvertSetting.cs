@@ -27,7 +27,7 @@ namespace DataConverter
         /// <summary>変更後摘要の列列挙</summary>
         private const int COL_NEW_SUMMARY = 2;
         /// <summary>変更後科目名(借方)の列列挙</summary>
-        private const int COL_NEW_ACCOUNT_DEBITY = 3;
+        private const int COL_NEW_ACCOUNT_DEBIT = 3;
         /// <summary>変更後補助名(借方)の列列挙</summary>
         private const int COL_NEW_SUBACCOUNT_DEBIT = 4;
         /// <summary>変更後部門名(借方)の列列挙</summary>
@@ -85,7 +85,7 @@ namespace DataConverter
                                 // matching If* and Value* fields. Writing the backing field
                                 // directly would skip that parsing.
                                 ConvVal.NewSummary = getValue(datas, COL_NEW_SUMMARY);
-                                ConvVal.NewAccount_Debit = getValue(datas, COL_NEW_ACCOUNT_DEBITY);
+                                ConvVal.NewAccount_Debit = getValue(datas, COL_NEW_ACCOUNT_DEBIT);
                                 ConvVal.NewSubAccountDebit = getValue(datas, COL_NEW_SUBACCOUNT_DEBIT);
                                 ConvVal.NewDepartmentDebit = getValue(datas, COL_NEW_DEPARTMENT_DEBIT);
                                 ConvVal.NewCTaxDebit = getValue(datas, COL_NEW_CTAX_DEBIT);

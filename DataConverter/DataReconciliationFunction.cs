@@ -38,16 +38,15 @@ namespace DataConverter
                 string parent = journal.getValue(i, "parent");
                 string pdate = journal.getValue(i, "date");
                 string pamount = journal.getValue(i, "amount");
-                string identity = FilePath;
                 // Records naming the same parent share one item. A record without a parent forms
                 // its own group under its uid.
-                string seekNumber = string.IsNullOrEmpty(parent) ? uid : parent;
+                string groupUid = string.IsNullOrEmpty(parent) ? uid : parent;
                 // The key holds the full path and the parent or uid themselves, so files with the
                 // same name in different folders keep their own groups.
-                string checkKey = string.Format("{0}/{1}", identity, seekNumber);
+                string checkKey = string.Format("{0}/{1}", FilePath, groupUid);
                 if (!this.checkList.ContainsKey(checkKey))
                 {
-                    this.checkList.Add(checkKey, new DataReconciliationItem(FilePath, seekNumber));
+                    this.checkList.Add(checkKey, new DataReconciliationItem(FilePath, groupUid));
                 }
                 this.checkList[checkKey].Add(pdate, pamount);
             }
@@ -71,15 +70,15 @@ namespace DataConverter
             {
                 using (System.IO.FileStream fs = new System.IO.FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    ImageTextLib.imagetext Image = new ImageTextLib.imagetext();
+                    ImageTextLib.imagetext imageText = new ImageTextLib.imagetext();
                     try
                     {
                         // Every exception from opening or reading the file, and any empty text,
                         // ends in null, which AddFile treats as nothing to add.
-                        string hook = Image.ReadText(fs);
-                        if (!string.IsNullOrEmpty(hook))
+                        string xml = imageText.ReadText(fs);
+                        if (!string.IsNullOrEmpty(xml))
                         {
-                            return new JournalModel(hook);
+                            return new JournalModel(xml);
                         }
                     }
                     catch
